@@ -7,5 +7,7 @@ namespace MapInfoConverter
     {
         public string Name { get; set; }
         public int Code { get; set; }
+        // The tables set the text as Desc; it is the Name that the drop-downs show.
+        public string Desc { get { return Name; } set { Name = value; } }
     }
 }

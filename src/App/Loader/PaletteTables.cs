@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Text;
+
 namespace App.Loader
 {
 	/// <summary>
@@ -1701,6 +1704,48 @@ namespace App.Loader
 			ExtendedPaletteCount = ExtendedPalette.Length;
 
 			#endregion
+		}
+
+		/// <summary>
+		/// Splits one mid row into its NumCol values at delimiter, outside double quotes. A value
+		/// loses its surrounding quotes, and a doubled quote inside it stands for one quote. A value
+		/// with nothing between two delimiters is null. A row of more or fewer than NumCol values
+		/// gives null.
+		/// </summary>
+		internal static string[] GetMassColumnData(string row, int NumCol, char delimiter)
+		{
+			List<string> mass = new List<string>();
+			StringBuilder value = new StringBuilder();
+			bool empty = true;
+			bool quoted = false;
+
+			for (int i = 0; i < row.Length; i++)
+			{
+				if (row[i] == '"' && quoted && i + 1 < row.Length && row[i + 1] == '"')
+				{
+					value.Append('"');
+					i++;
+				}
+				else if (row[i] == '"')
+				{
+					quoted = !quoted;
+				}
+				else if (row[i] == delimiter && !quoted)
+				{
+					mass.Add(empty ? null : value.ToString());
+					value.Length = 0;
+					empty = true;
+					continue;
+				}
+				else
+				{
+					value.Append(row[i]);
+				}
+				empty = false;
+			}
+			mass.Add(empty ? null : value.ToString());
+
+			return mass.Count == NumCol ? mass.ToArray() : null;
 		}
 	}
 }
