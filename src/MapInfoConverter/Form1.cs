@@ -303,9 +303,8 @@ namespace MapInfoConverter
                         }                        
                     }
 
-                    // strmif is null here if the column loop ran to end of file, so the StartsWith
-                    // call would throw.
-                    if (strmif.StartsWith(data))
+                    // strmif is null here if the column loop ran to end of file.
+                    if (strmif != null && strmif.StartsWith(data))
                     {
                         break;
                     }
@@ -743,9 +742,7 @@ namespace MapInfoConverter
                     Coding += "\r\n" + String.Format("  \"{0}\"","" + map.Code);
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Label);
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Coment);
-                    // The point count is always written as 5, whatever the number of points in
-                    // MassLatLon.
-                    Coding += "\r\n" + "  5";
+                    Coding += "\r\n" + "  " + map.MassLatLon.Length;
                     for (int i1 = 0; i1 < map.MassLatLon.Length; i1++)
                     {
                         if (i1 > 0) Coding += "\r\n";
@@ -768,7 +765,7 @@ namespace MapInfoConverter
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Label);
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Coment);
 
-                    Coding += "\r\n" + "  5";
+                    Coding += "\r\n" + "  " + map.MassLatLon.Length;
                     for (int i1 = 0; i1 < map.MassLatLon.Length; i1++)
                     {
                         if (i1 > 0) Coding += "\r\n";
@@ -786,14 +783,13 @@ namespace MapInfoConverter
                     {
                         Coding += "\r\n";
                         int coununt = map.CountVrez;    // количество вырезаемых областей
-                        for (int i1 = 0; i1 < coununt && i < Polylines.Count; i1++)
+                        for (int i1 = 0; i1 < coununt && i + 1 < Polylines.Count; i1++)
                         {
                             // The loop variable is advanced here, so the outer loop does not write
-                            // the consumed rings again. If the list ends early, the index goes
-                            // past the last entry.
+                            // the consumed rings again.
                             i++;
                             map = Polylines[i];
-                            Coding += "\r\n" + "  5";
+                            Coding += "\r\n" + "  " + map.MassLatLon.Length;
                             for (int j = 0; j < map.MassLatLon.Length; j++)
                             {
                                 if (j > 0) Coding += "\r\n";
@@ -816,7 +812,7 @@ namespace MapInfoConverter
                     Coding += "\r\n" + String.Format("  \"{0}\"", "" + map.Code);
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Label);
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Coment);
-                    Coding += "\r\n" + "  5";
+                    Coding += "\r\n" + "  " + map.MassLatLon.Length;
                     for (int i1 = 0; i1 < map.MassLatLon.Length; i1++)
                     {
                         if (i1 > 0) Coding += "\r\n";
