@@ -72,7 +72,7 @@ namespace MapInfoConverter.Tests
                 form.SaveMpMap(path);
             }
             string saved = File.ReadAllText(path, Encoding.GetEncoding(1251));
-            Assert.Single(saved.Split('\n').Where(line => line.StartsWith("Pline")));
+            Assert.Single(saved.Split('\n'), line => line.StartsWith("Pline"));
             Assert.Contains("  4 1 1\r\n 1 2\r\n 2 2\r\n 1 1\r\n\r\n  3 1.5 1.5\r\n 1.5 1.6\r\n 1.5 1.5\r\n\r\n Pen (1,2,0)", saved);
         }
 
