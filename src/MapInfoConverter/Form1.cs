@@ -712,13 +712,14 @@ namespace MapInfoConverter
             FileStream fstream;
             try
             {
-                // FileMode.Create truncates an existing file. If the file cannot be opened, the
-                // method quietly writes nothing.
+                // FileMode.Create truncates an existing file. If the file cannot be opened, an
+                // error is shown and nothing is written.
                 fstream = new FileStream(pathmap, FileMode.Create);
             }
             catch
             {
                 fstream = null;
+                MessageBox.Show(this, "Не удалось сохранить файл!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             if (fstream != null)
             {

@@ -144,6 +144,12 @@ namespace MapInfoConverter.Tests
             using (Form1 form = Loaded())
             {
                 form.SaveMpMap(path);
+                // A file that cannot be created is told, not taken as saved.
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    form.SaveMpMap(Path.Combine(path, "map.mif"));
+                    Assert.Equal(new[] { "Не удалось сохранить файл!" }, dialogs.Messages);
+                }
             }
             string saved = File.ReadAllText(path, Encoding.GetEncoding(1251));
             Assert.Contains("Region 1\r\n  \"31\"\r\n  \"Трасса 1 1\"\r\n  \"\"Трасса 1\",\"жд\",1\"\r\n  3 55.1 37.1\r\n 55.2 37.2\r\n 55.3 37.3\r\n Pen", saved);
