@@ -249,8 +249,8 @@ namespace MapInfoConverter
                 fmif = null;
             }
             
-            // If either file fails to open, nothing is parsed, but the grids are still rebound
-            // below.
+            // If either file fails to open, the error is shown and nothing is parsed, but the grids
+            // are still rebound below.
             if (fmif != null)
             {
             if (fmid != null)
@@ -294,7 +294,7 @@ namespace MapInfoConverter
                             
                             // Column definitions run up to the Data line. Each non-empty line in
                             // between becomes one selectable column.
-                            if (strmif.Contains(data)) break;
+                            if (strmif.StartsWith(data)) break;
                             if (strmif.Length > 0)
                             {
                                 MassSelectAll.Add(new MidTabl() { FilterString = strmif });       // считывает заголовок mif файла
@@ -359,6 +359,7 @@ namespace MapInfoConverter
                         numbersColums[i] = MapLoad.LisrNumberPars[i].Index;
                     }
                 }
+                MapLoad.Dispose();
 
                 // Skips the line after Data before the geometry loop starts.
                 strmif = swmif.ReadLine();
@@ -682,6 +683,11 @@ namespace MapInfoConverter
                 fmif.Close();
             }
             }
+            else
+            {
+                ErrorLoadFiles();
+                if (fmid != null) fmid.Close();
+            }
             // The grids are cleared first so that rebinding the same list objects shows the newly
             // added rows.
             dataGrid.DataSource = null;
@@ -871,7 +877,7 @@ namespace MapInfoConverter
            {
                // Answering No keeps the loaded objects, so the new files are added to them. Only
                // Yes clears the lists.
-               if (Polylines.Count > 0 || Polygons.Count > 0)
+               if (Polylines.Count > 0 || Polygons.Count > 0 || Points.Count > 0)
                {
                    DialogResult answer = MessageBox.Show(this, "Перезагрузить файлы?!", "Вопрос", MessageBoxButtons.YesNoCancel,MessageBoxIcon.Exclamation);
 
