@@ -15,7 +15,7 @@ namespace MapInfoConverter
 {
     public class Form1 : Form
     {
-        const string pos = "region";
+        const string region = "region";
         const string brush = "brush";
         const string pline = "pline";
         const string mline = "multiple";
@@ -386,7 +386,7 @@ namespace MapInfoConverter
                         // A plain Pline has one section. "Pline Multiple N" has N sections, each
                         // stored as a separate object.
                         int massPos=1;
-                        int brushColor = -1;
+                        int firstObject = -1;
                         
                         if (strmif.Contains(mline))
                         {
@@ -439,7 +439,7 @@ namespace MapInfoConverter
 
                                     // Records the index of this Pline's first object so the Pen
                                     // color below can be applied to all its sections.
-                                    if (brushColor == -1) brushColor = Polygons.Count;
+                                    if (firstObject == -1) firstObject = Polygons.Count;
                                     Polygons.Add(resultObject);
                                     break;
                                 }
@@ -468,9 +468,9 @@ namespace MapInfoConverter
                                 if (mass.Length > 2 && uint.TryParse(mass[2], out colorpen))
                                 {
                                     colorpen = colorpen | 0xff000000;
-                                    if (brushColor > -1)
+                                    if (firstObject > -1)
                                     {
-                                        for (int i = brushColor; i < Polygons.Count; i++)
+                                        for (int i = firstObject; i < Polygons.Count; i++)
                                         {
                                             Polygons[i].pencolor = Color.FromArgb((int)(colorpen));
                                         }
@@ -489,16 +489,16 @@ namespace MapInfoConverter
 
                     // Region lines give polygons, which are stored in Polylines and shown in the
                     // "Полигоны" tab. Pline objects go to Polygons, the "Линии" tab.
-                    if (strmif != null && strmif.StartsWith(pos))
+                    if (strmif != null && strmif.StartsWith(region))
                     {
-                        strmif = strmif.Remove(0, pos.Length).Trim();
+                        strmif = strmif.Remove(0, region.Length).Trim();
 
                         int massPos;
                         flag = int.TryParse(strmif, out massPos);  // читаем количество полигонов
 
                         // The index of this region's first ring, so the Brush color can be applied
                         // to every ring.
-                        int FlagVirez = -1;
+                        int firstRing = -1;
 
                         string ObjName;
                         string objectFilter;
@@ -532,7 +532,7 @@ namespace MapInfoConverter
                                         flag = false;
                                     }
 
-                                    if (FlagVirez == -1) FlagVirez = Polylines.Count;
+                                    if (firstRing == -1) firstRing = Polylines.Count;
                                     // In a region with several rings, every ring is flagged, and
                                     // only the first one carries the count of the rings after it.
                                     // The save code relies on that count to write the following
@@ -567,9 +567,9 @@ namespace MapInfoConverter
                                 if (mass.Length > 1 && uint.TryParse(mass[1], out colorpen))
                                 {
                                     colorpen = colorpen | 0xff000000;
-                                    if (FlagVirez > -1)
+                                    if (firstRing > -1)
                                     {
-                                        for (int i = FlagVirez; i < Polylines.Count; i++)
+                                        for (int i = firstRing; i < Polylines.Count; i++)
                                         {
                                             Polylines[i].pencolor = Color.FromArgb((int)colorpen);
                                         }
