@@ -96,7 +96,7 @@ namespace MapInfoConverter
         /// cannot be split or that column is null. Returns null at end of file, and callers treat
         /// null as a load failure.
         /// </summary>
-        string ReadNextPolygon(StreamReader stream,out string objectName,int ColumnNum,out string objectFilter,int[]numbersColums,char delimiter,int NumCol)  // читает имя полигонального объекта,Данные из таблицы атрибутов,
+        string ReadNextPolygon(StreamReader stream,out string objectName,int ColumnNum,out string objectFilter,int[]numbersColumns,char delimiter,int NumCol)  // читает имя полигонального объекта,Данные из таблицы атрибутов,
         {                                                                                                   // и устанавливает курсор на начало следующего объекта
             string retstr=stream.ReadLine();                                                    // в конце файла возвращает null
             objectFilter = retstr;
@@ -112,16 +112,16 @@ namespace MapInfoConverter
                     data = splitdata[ColumnNum];
                     if (data == null) data = retstr;
 
-                    if (numbersColums != null)
+                    if (numbersColumns != null)
                     {
                         // The filter joins the chosen columns with single spaces. Null columns are
                         // skipped but their separator is still written, so columns "A", null, "C"
                         // give "A  C".
                         objectFilter = "";
-                        for (int i = 0; i < numbersColums.Length; i++)
+                        for (int i = 0; i < numbersColumns.Length; i++)
                         {
                             if(i>0)objectFilter = objectFilter + " ";
-                            if(splitdata[numbersColums[i]]!=null)objectFilter =objectFilter + splitdata[numbersColums[i]];
+                            if(splitdata[numbersColumns[i]]!=null)objectFilter =objectFilter + splitdata[numbersColumns[i]];
                         }
                     }
                     else
@@ -157,7 +157,7 @@ namespace MapInfoConverter
         /// Parses a line of the form "x y" into the slot at arrayPosition and advances the index
         /// only on success. Any other token count, such as a doubled space, fails the parse.
         /// </summary>
-        bool ParsArrayLalLon(PointDouble[] InmassLatLon, string data,ref int arrayPosition)
+        bool ParsArrayLatLon(PointDouble[] InmassLatLon, string data,ref int arrayPosition)
         {
             // Split on a single space keeps empty tokens, so the line is expected to be trimmed of
             // inner padding.
@@ -188,7 +188,7 @@ namespace MapInfoConverter
         /// Parses two coordinate pairs from one line of four tokens into slots 0 and 1. It needs an
         /// array of at least two points.
         /// </summary>
-        bool ParsDataLalLon(PointDouble[] InmassLatLon, string data)
+        bool ParsDataLatLon(PointDouble[] InmassLatLon, string data)
         {
             string[] mass = (data).Split(' ');
             if (mass.Length == 4)
@@ -261,7 +261,7 @@ namespace MapInfoConverter
                 string strmif = swmif.ReadLine();
 
                 int countcolumn = 0;
-                int[] numbersColums = null;
+                int[] numbersColumns = null;
                 char delimiter = ',';
                 List<MidTabl> MassSelectAll = new List<MidTabl>();
                 int NumberPars = 0;
@@ -340,7 +340,7 @@ namespace MapInfoConverter
                 MapLoad.MassSelectAll = MassSelectAll;
                 MapLoad.ValueSelect = NumberPars;
                 MapLoad.ValueSelectLabel = ValueSelectLabel;
-                MapLoad.FailName = Path.GetFileName(pathmap);
+                MapLoad.FileName = Path.GetFileName(pathmap);
 
                 MapLoad.ShowDialog();
 
@@ -351,12 +351,12 @@ namespace MapInfoConverter
 
                 // The chosen filter columns are read from the dialog by index, in its list order,
                 // which is also the order they are joined in.
-                if (MapLoad.LisrNumberPars.Count > 0)
+                if (MapLoad.ListNumberPars.Count > 0)
                 {
-                    numbersColums = new int[MapLoad.LisrNumberPars.Count];
-                    for (int i = 0; i < MapLoad.LisrNumberPars.Count; i++)
+                    numbersColumns = new int[MapLoad.ListNumberPars.Count];
+                    for (int i = 0; i < MapLoad.ListNumberPars.Count; i++)
                     {
-                        numbersColums[i] = MapLoad.LisrNumberPars[i].Index;
+                        numbersColumns[i] = MapLoad.ListNumberPars[i].Index;
                     }
                 }
                 MapLoad.Dispose();
@@ -381,7 +381,7 @@ namespace MapInfoConverter
 
                         // The attribute row is read before the geometry, which keeps the mid
                         // cursor in step even if the geometry fails to parse.
-                        string filterWindow = ReadNextPolygon(swmid,out ObjName,NumberPars,out objectFilter,numbersColums,delimiter,countcolumn);
+                        string filterWindow = ReadNextPolygon(swmid,out ObjName,NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
 
                         // A plain Pline has one section. "Pline Multiple N" has N sections, each
                         // stored as a separate object.
@@ -444,7 +444,7 @@ namespace MapInfoConverter
                                     break;
                                 }
 
-                                flag = ParsArrayLalLon(massLatLon, strmif, ref circleValue);
+                                flag = ParsArrayLatLon(massLatLon, strmif, ref circleValue);
                                 strmif = swmif.ReadLine();  // читаем строку с точками
                             }
                         }
@@ -503,7 +503,7 @@ namespace MapInfoConverter
                         string ObjName;
                         string objectFilter;
 
-                        string filterWindow = ReadNextPolygon(swmid, out ObjName, NumberPars,out objectFilter,numbersColums,delimiter,countcolumn);
+                        string filterWindow = ReadNextPolygon(swmid, out ObjName, NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
                         strmif = swmif.ReadLine();
 
                         for (int k1 = 0; k1 < massPos && strmif != null && flag; k1++)
@@ -546,7 +546,7 @@ namespace MapInfoConverter
                                     break;
                                 }
 
-                                flag = ParsArrayLalLon(massLatLon, strmif, ref circleValue);
+                                flag = ParsArrayLatLon(massLatLon, strmif, ref circleValue);
                                 strmif = swmif.ReadLine();  // читаем строку с точками полигона
                             }
                         }
@@ -602,7 +602,7 @@ namespace MapInfoConverter
                         string ObjName;
                         string objectFilter;
 
-                        string dataString=ReadNextPolygon(swmid,out ObjName,NumberPars,out objectFilter,numbersColums,delimiter,countcolumn);
+                        string dataString=ReadNextPolygon(swmid,out ObjName,NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
 
                         // The mid file has run out of rows. The loop exits at once and the
                         // remaining mif lines are left unread.
@@ -612,7 +612,7 @@ namespace MapInfoConverter
                             break;
                         }
 
-                        if (ParsDataLalLon(massLatLon, strmif))
+                        if (ParsDataLatLon(massLatLon, strmif))
                         {
                             // Text objects are stored in Polygons with both corners as their
                             // points and a fixed code of 62. The text becomes both the name and
@@ -636,11 +636,11 @@ namespace MapInfoConverter
 
                         string ObjName;
                         string objectFilter;
-                        string ObjLabel = ReadNextPolygon(swmid,out ObjName,NumberPars,out objectFilter,numbersColums,delimiter,countcolumn);
+                        string ObjLabel = ReadNextPolygon(swmid,out ObjName,NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
 
                         int massPos = 0;
 
-                        if (ParsArrayLalLon(massLatLon, submass, ref massPos))
+                        if (ParsArrayLatLon(massLatLon, submass, ref massPos))
                         {
                             MapInfoObject resultObject = Addpolygon(0, massLatLon, ObjLabel, ObjName, objectFilter, PaletteTables.ExtendedPalette[PaletteTables.ExtendedPaletteCount - 1].Code);
                             // The point's code comes only from its data column value. When that
@@ -789,8 +789,8 @@ namespace MapInfoConverter
                     else
                     {
                         Coding += "\r\n";
-                        int coununt = map.CountVrez;    // количество вырезаемых областей
-                        for (int i1 = 0; i1 < coununt && i + 1 < Polylines.Count; i1++)
+                        int count = map.CountVrez;    // количество вырезаемых областей
+                        for (int i1 = 0; i1 < count && i + 1 < Polylines.Count; i1++)
                         {
                             // The loop variable is advanced here, so the outer loop does not write
                             // the consumed rings again.

@@ -24,7 +24,7 @@ namespace MapInfoConverter
         private System.Windows.Forms.ListView listMid;
         private System.Windows.Forms.Button buttonOk;
 
-        public string FailName;
+        public string FileName;
         public List<MidTabl> MassSelectAll;
         public int ValueSelect;
         public int ValueSelectLabel;
@@ -38,14 +38,14 @@ namespace MapInfoConverter
 
         // The ticked label columns in list order; each item's Index is its column's position in
         // MassSelectAll.
-        public ListView.CheckedListViewItemCollection LisrNumberPars
+        public ListView.CheckedListViewItemCollection ListNumberPars
         {
             get { return listLabel.CheckedItems; }
         }
 
         private void Form3_Load(object sender, EventArgs e)
         {
-            Text = "Загрузка: " + FailName;
+            Text = "Загрузка: " + FileName;
             for (int i = 0; i < MassSelectAll.Count; i++)
             {
                 comboValue.Items.Add(MassSelectAll[i].FilterString);
