@@ -525,7 +525,7 @@ namespace MapInfoConverter
 
                                     if (filterWindow != null)
                                     {
-                                        SelectPenter(resultObject, filterWindow);
+                                        SelectRegionItem(resultObject, filterWindow);
                                     }
                                     else
                                     {
@@ -1596,7 +1596,7 @@ namespace MapInfoConverter
                                                             }
         }
 
-        void SelectPenter(MapInfoObject resultObject, string filter)
+        void SelectRegionItem(MapInfoObject resultObject, string filter)
         {
             resultObject.Name = filter;
             filter = filter.ToLower();

@@ -95,9 +95,9 @@ namespace MapInfoConverter.Tests
         [InlineData("SelectMapitem", "Сорняк", 36)]
         [InlineData("SelectMapitem", "Ветеринарная лечебница", 33)]
         [InlineData("SelectMapitem", "Ветеринарная", -5)]
-        [InlineData("SelectPenter", "Больница", 61)]
-        [InlineData("SelectPenter", "Ветер", 120)]
-        [InlineData("SelectPenter", "Лес", -5)]
+        [InlineData("SelectRegionItem", "Больница", 61)]
+        [InlineData("SelectRegionItem", "Ветер", 120)]
+        [InlineData("SelectRegionItem", "Лес", -5)]
         [InlineData("cnv_kod_by_name", "Ж/Д Вокзал", 25344)]
         [InlineData("cnv_kod_by_name", "Вокзал", -5)]
         public void CodeRulesTakeTheFirstMatchOrKeepTheCode(string rule, string text, int code)
