@@ -96,12 +96,12 @@ namespace MapInfoConverter
         /// cannot be split or that column is null. Returns null at end of file, and callers treat
         /// null as a load failure.
         /// </summary>
-        string ReadNextPolygon(StreamReader stream,out string objectName,int ColumnNum,out string objectFilter,int[]numbersColumns,char delimiter,int NumCol)  // читает имя полигонального объекта,Данные из таблицы атрибутов,
+        string ReadNextRow(StreamReader stream,out string objectRow,int ColumnNum,out string objectFilter,int[]numbersColumns,char delimiter,int NumCol)  // читает имя полигонального объекта,Данные из таблицы атрибутов,
         {                                                                                                   // и устанавливает курсор на начало следующего объекта
             string retstr=stream.ReadLine();                                                    // в конце файла возвращает null
             objectFilter = retstr;
             string data = retstr;
-            objectName = retstr;
+            objectRow = retstr;
             if (retstr != null)
             {
                 // A null result means the row could not be split into NumCol columns, and then the
@@ -135,7 +135,7 @@ namespace MapInfoConverter
             return data;           
         }
 
-        MapInfoObject Addpolygon(uint pencolor, PointDouble[]massPoints, string objectName, string Filter, string PolyObjectName, int PolyCodeObject)
+        MapInfoObject CreateMapObject(uint pencolor, PointDouble[]massPoints, string name, string coment, string label, int code)
         {
             // Forces full opacity: 0x00FF0000 becomes 0xFFFF0000, so the cast to int gives an
             // opaque red instead of a transparent color.
@@ -143,10 +143,10 @@ namespace MapInfoConverter
 
             MapInfoObject resultObject = new MapInfoObject();
 
-            resultObject.Name = objectName;
-            resultObject.Label = PolyObjectName;
-            resultObject.Coment = Filter;
-            resultObject.Code = PolyCodeObject;
+            resultObject.Name = name;
+            resultObject.Label = label;
+            resultObject.Coment = coment;
+            resultObject.Code = code;
             resultObject.MassLatLon = massPoints;
             resultObject.pencolor = Color.FromArgb((int)pencolor);
 
@@ -376,12 +376,12 @@ namespace MapInfoConverter
                     {
                         strmif = strmif.Remove(0, pline.Length).Trim();
 
-                        string ObjName;
+                        string objectRow;
                         string objectFilter;
 
                         // The attribute row is read before the geometry, which keeps the mid
                         // cursor in step even if the geometry fails to parse.
-                        string filterWindow = ReadNextPolygon(swmid,out ObjName,NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
+                        string objectData = ReadNextRow(swmid,out objectRow,NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
 
                         // A plain Pline has one section. "Pline Multiple N" has N sections, each
                         // stored as a separate object.
@@ -426,11 +426,11 @@ namespace MapInfoConverter
                                     // The object starts with the last entry of the secondary
                                     // palette as its code, and SelectMapitem may overwrite it from
                                     // the attribute text.
-                                    MapInfoObject resultObject = Addpolygon(0, massLatLon, "", ObjName, objectFilter, PaletteTables.SecondaryPalette[PaletteTables.SecondaryPaletteCount - 1].Code);
+                                    MapInfoObject resultObject = CreateMapObject(0, massLatLon, "", objectRow, objectFilter, PaletteTables.SecondaryPalette[PaletteTables.SecondaryPaletteCount - 1].Code);
 
-                                    if (filterWindow != null)
+                                    if (objectData != null)
                                     {
-                                        SelectMapitem(resultObject, filterWindow);
+                                        SelectMapitem(resultObject, objectData);
                                     }
                                     else
                                     {
@@ -500,10 +500,10 @@ namespace MapInfoConverter
                         // to every ring.
                         int firstRing = -1;
 
-                        string ObjName;
+                        string objectRow;
                         string objectFilter;
 
-                        string filterWindow = ReadNextPolygon(swmid, out ObjName, NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
+                        string objectData = ReadNextRow(swmid, out objectRow, NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
                         strmif = swmif.ReadLine();
 
                         for (int k1 = 0; k1 < massPos && strmif != null && flag; k1++)
@@ -521,11 +521,11 @@ namespace MapInfoConverter
                                 strmif = strmif.ToLower();
                                 if (circleValue == massLatLon.Length)
                                 {
-                                    MapInfoObject resultObject = Addpolygon(0, massLatLon, "", ObjName, objectFilter, PaletteTables.PrimaryPalette[PaletteTables.PrimaryPaletteCount - 1].Code);
+                                    MapInfoObject resultObject = CreateMapObject(0, massLatLon, "", objectRow, objectFilter, PaletteTables.PrimaryPalette[PaletteTables.PrimaryPaletteCount - 1].Code);
 
-                                    if (filterWindow != null)
+                                    if (objectData != null)
                                     {
-                                        SelectRegionItem(resultObject, filterWindow);
+                                        SelectRegionItem(resultObject, objectData);
                                     }
                                     else
                                     {
@@ -599,10 +599,10 @@ namespace MapInfoConverter
 
                         PointDouble[] massLatLon = new PointDouble[2];
 
-                        string ObjName;
+                        string objectRow;
                         string objectFilter;
 
-                        string dataString=ReadNextPolygon(swmid,out ObjName,NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
+                        string dataString=ReadNextRow(swmid,out objectRow,NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
 
                         // The mid file has run out of rows. The loop exits at once and the
                         // remaining mif lines are left unread.
@@ -616,8 +616,8 @@ namespace MapInfoConverter
                         {
                             // Text objects are stored in Polygons with both corners as their
                             // points and a fixed code of 62. The text becomes both the name and
-                            // the comment.
-                            MapInfoObject resultObject = Addpolygon(0, massLatLon, textString, ObjName, textString, 62);
+                            // the label.
+                            MapInfoObject resultObject = CreateMapObject(0, massLatLon, textString, objectRow, textString, 62);
                             Polygons.Add(resultObject);
                         }
                         else
@@ -634,20 +634,20 @@ namespace MapInfoConverter
 
                         PointDouble[] massLatLon = new PointDouble[1];
 
-                        string ObjName;
+                        string objectRow;
                         string objectFilter;
-                        string ObjLabel = ReadNextPolygon(swmid,out ObjName,NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
+                        string objectData = ReadNextRow(swmid,out objectRow,NumberPars,out objectFilter,numbersColumns,delimiter,countcolumn);
 
                         int massPos = 0;
 
                         if (ParsArrayLatLon(massLatLon, submass, ref massPos))
                         {
-                            MapInfoObject resultObject = Addpolygon(0, massLatLon, ObjLabel, ObjName, objectFilter, PaletteTables.ExtendedPalette[PaletteTables.ExtendedPaletteCount - 1].Code);
+                            MapInfoObject resultObject = CreateMapObject(0, massLatLon, objectData, objectRow, objectFilter, PaletteTables.ExtendedPalette[PaletteTables.ExtendedPaletteCount - 1].Code);
                             // The point's code comes only from its data column value. When that
                             // value is null, the mid file has run out of rows.
-                            if (ObjLabel != null)
+                            if (objectData != null)
                             {
-                                cnv_kod_by_name(resultObject, ObjLabel);
+                                cnv_kod_by_name(resultObject, objectData);
                             }
                             else
                             {
