@@ -86,7 +86,7 @@ namespace MapInfoConverter
 
         void ErrorLoadFiles()
         {
-            DialogResult result = MessageBox.Show(this, "Файл неверного формата или поврежден.Не удалось загрузить объекты!", "Ошибка",MessageBoxButtons.OK, MessageBoxIcon.Error); 
+            MessageBox.Show(this, "Файл неверного формата или поврежден.Не удалось загрузить объекты!", "Ошибка",MessageBoxButtons.OK, MessageBoxIcon.Error); 
 
         }
 
@@ -161,7 +161,7 @@ namespace MapInfoConverter
         {
             // Split on a single space keeps empty tokens, so the line is expected to be trimmed of
             // inner padding.
-            string[] mass = (data).Split(' ');
+            string[] mass = data.Split(' ');
             if (mass.Length == 2)
             {
                 double LatRead;
@@ -190,7 +190,7 @@ namespace MapInfoConverter
         /// </summary>
         bool ParsDataLatLon(PointDouble[] InmassLatLon, string data)
         {
-            string[] mass = (data).Split(' ');
+            string[] mass = data.Split(' ');
             if (mass.Length == 4)
             {
                 double LatRead;
@@ -472,7 +472,7 @@ namespace MapInfoConverter
                                     {
                                         for (int i = firstObject; i < Polygons.Count; i++)
                                         {
-                                            Polygons[i].pencolor = Color.FromArgb((int)(colorpen));
+                                            Polygons[i].pencolor = Color.FromArgb((int)colorpen);
                                         }
                                     }
                                 }
@@ -746,7 +746,7 @@ namespace MapInfoConverter
                     MapInfoObject map = Polygons[i];
 
                     Coding = "\r\nRegion 1";
-                    Coding += "\r\n" + String.Format("  \"{0}\"","" + map.Code);
+                    Coding += "\r\n" + String.Format("  \"{0}\"",map.Code);
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Label);
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Coment);
                     Coding += "\r\n" + "  " + map.MassLatLon.Length;
@@ -768,7 +768,7 @@ namespace MapInfoConverter
                     MapInfoObject map = Polylines[i];
 
                     Coding = "\r\nPline";
-                    Coding += "\r\n" + String.Format("  \"{0}\"", "" + map.Code);
+                    Coding += "\r\n" + String.Format("  \"{0}\"", map.Code);
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Label);
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Coment);
 
@@ -816,7 +816,7 @@ namespace MapInfoConverter
                     MapInfoObject map = Points[i];
 
                     Coding = "\r\nPoint";
-                    Coding += "\r\n" + String.Format("  \"{0}\"", "" + map.Code);
+                    Coding += "\r\n" + String.Format("  \"{0}\"", map.Code);
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Label);
                     Coding += "\r\n" + String.Format("  \"{0}\"", map.Coment);
                     Coding += "\r\n" + "  " + map.MassLatLon.Length;
@@ -917,7 +917,7 @@ namespace MapInfoConverter
         {
             Form2 AboutProg = new Form2();
 
-            DialogResult result = AboutProg.ShowDialog(this);
+            AboutProg.ShowDialog(this);
         }
 
 
